@@ -581,7 +581,7 @@ namespace TalriVan
 						paramTextBox.Text = string.Empty;
 						// Read-type commands take no parameter. IsRequest decides whether the get
 						// or the set button is shown in the shared spot.
-						paramTextBox.Enabled = cmdInfo.CmdType != CmdInfo.CmdTypeEnum.Read;
+						paramTextBox.Enabled = cmdInfo.CmdType != CmdInfo.CmdTypeArgs.None;
 						setButton.Visible = !cmdInfo.IsRequest;
 						getButton.Visible = cmdInfo.IsRequest;
 					}
@@ -655,7 +655,7 @@ namespace TalriVan
 			ComPort.DiscardInBuffer();
 			ComPort.DiscardOutBuffer();
 
-			ComPort.ReadExisting();
+			if (ComPort.BytesToRead > 0) ComPort.ReadExisting();
 			ComPort.WriteLine(cmd);
 			return ComPort.ReadLine();
 		} // Transaction
