@@ -14,18 +14,18 @@ namespace ModuleStub
 {
 	static class Program
 	{
-		// Description lines as CMDS.GET? gives them; a name starting with '#' is for maintenance.
+		// Description lines as CMDS.GET? gives them, in ASCII as the serial line reads them; a name starting with '#' is for maintenance.
 		static readonly string[] Commands =
 		{
 			"*IDN? : n : Identification du module",
-			"MOD : i : Mode de fonctionnement (1 maître, 2 esclave)",
+			"MOD : i : Mode de fonctionnement (1 maitre, 2 esclave)",
 			"MOD? : n : Mode de fonctionnement",
-			"APPAIRAGE.LIST? : n : Liste des appairages (ligne:numéro de série)",
+			"APPAIRAGE.LIST? : n : Liste des appairages (ligne:numero de serie)",
 			"!APPAIRAGE.DEL : i : Suppression de l'appairage d'une ligne",
 			"!APPAIRAGE.XDEL : n : Suppression de tous les appairages",
-			"RSSI.GTAB? : i : Valeur RSSI d'une colonne (0 à 9)",
+			"RSSI.GTAB? : i : Valeur RSSI d'une colonne (0 a 9)",
 			"RSSI.STAB : s : Valeur RSSI d'une colonne (colonne,valeur)",
-			"#SN : i : Numéro de série du module",
+			"#SN : i : Numero de serie du module",
 		};
 
 		static int serialNumber = 1234;
