@@ -115,11 +115,20 @@ namespace TalriVan.Tests
 
 		private Peer(string file, string args, string port)
 		{
+			Free(port);
 			process = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardError = true });
 			process.ErrorDataReceived += (s, e) => { };
 			process.BeginErrorReadLine();
 			for (int i = 0; i < 200 && !File.Exists(port); i++) System.Threading.Thread.Sleep(100);
 			Assert.True(File.Exists(port), "no " + port);
+		}
+
+		/// <summary>
+		/// Removes the link that a stand-in killed before it could clean up leaves at its port.
+		/// </summary>
+		public static void Free(string port)
+		{
+			if (File.Exists(port) && File.GetAttributes(port).HasFlag(FileAttributes.ReparsePoint)) File.Delete(port);
 		}
 
 		public static Peer Module(string port = "/dev/ttyUSB0", string options = "") => new Peer("bash", Ui.Root + "/stubs/start-module.sh " + port + " " + options, port);

@@ -19,6 +19,7 @@ namespace TalriVan.Tests
 		public UpdateTests()
 		{
 			File.Delete(image);
+			Peer.Free("/dev/ttyUSB1");
 			byte[] bytes = new byte[3000];
 			new Random(7).NextBytes(bytes);
 			File.WriteAllBytes(bin, bytes);
@@ -35,6 +36,8 @@ namespace TalriVan.Tests
 		{
 			Ui.Answer(f => f == update && Steps.Contains("Récupération d'information"), f => bootLoader = Peer.Module("/dev/ttyUSB1", "--bootloader " + image + " " + options));
 			Ui.Answer(f => f == update && Ui.Get<Button>(update, "actionButton").Text == "Quitter", f => Ui.Click(update, "actionButton"));
+			DateTime deadline = DateTime.Now.AddSeconds(60);
+			Ui.Answer(f => f == update && DateTime.Now > deadline, f => Ui.Click(update, "actionButton"));
 			return update.ShowDialog();
 		}
 
