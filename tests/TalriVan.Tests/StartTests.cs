@@ -11,23 +11,26 @@ namespace TalriVan.Tests
 		[Fact]
 		public void FirstStartWritesTheDefaultSettingsAndLaterStartsReadThem()
 		{
-			string dataHome;
+			string dataHome, file;
 			using (Ui ui = new Ui())
 			{
 				dataHome = ui.DataHome;
-				Assert.True(File.Exists(ui.SettingsFile));
+				file = ui.SettingsFile;
+				Assert.True(File.Exists(file));
 				Assert.Contains("New langage file in " + ui.SettingsFile, ui.Log);
 				Assert.Contains("Début de l'application", ui.Log);
 				Assert.Equal("Quitter", ui.Get<Button>("quitButton").Text);
 			}
 
-			Localisation loc = Localisation.Load(Path.Combine(dataHome, "Lantedor", "Oxymaf60Radio", "configuration.json"));
+			Localisation loc = Localisation.Load(file);
 			loc.Quitter["fr"] = "Sortir";
-			Localisation.Save(loc, Path.Combine(dataHome, "Lantedor", "Oxymaf60Radio", "configuration.json"));
+			loc.InfoId = " ";
+			Localisation.Save(loc, file);
 			using (Ui ui = new Ui(dataHome))
 			{
 				Assert.DoesNotContain("New langage file", ui.Log);
 				Assert.Equal("Sortir", ui.Get<Button>("quitButton").Text);
+				Assert.Equal(Localisation.GetStringSha256Hash("<DEFAULT_ADMIN_PASSWORD>"), Localisation.Load(file).InfoId);
 			}
 		}
 
