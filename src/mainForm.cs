@@ -579,7 +579,7 @@ namespace TalriVan
 						log("Sélection de la commande " + cmdInfo);
 						infoLabel.Text = cmdInfo.Info + "(" + cmdInfo.CmdType + ")";
 						paramTextBox.Text = string.Empty;
-						// Read-type commands take no parameter. IsRequest decides whether the get
+						// Commands of type None take no parameter. IsRequest decides whether the get
 						// or the set button is shown in the shared spot.
 						paramTextBox.Enabled = cmdInfo.CmdType != CmdInfo.CmdTypeArgs.None;
 						setButton.Visible = !cmdInfo.IsRequest;
