@@ -14,4 +14,4 @@ exe=$here/ModuleStub/bin/Debug/net48/ModuleStub.exe
 if [ ! -f "$exe" ] || [ ! -f "$here/libptyfix.so" ]; then
 	dotnet build "$here/ModuleStub" >&2
 fi
-exec socat pty,raw,echo=0,link="$port" EXEC:"mono $exe $*"
+exec socat pty,raw,echo=0,link="$port" EXEC:"'mono $exe $*'"
