@@ -75,7 +75,6 @@ namespace TalriVan
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.actionButton;
             this.ClientSize = new System.Drawing.Size(424, 249);
-            this.ControlBox = false;
             this.Controls.Add(this.actionButton);
             this.Controls.Add(this.stepTextBox);
             this.Controls.Add(this.fileLabel);
@@ -84,6 +83,7 @@ namespace TalriVan
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "FormUpdate";
+            this.ControlBox = false;
             this.Shown += new System.EventHandler(this.FormUpdate_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
