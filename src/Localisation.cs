@@ -501,9 +501,8 @@ namespace TalriVan
                 // changes nothing.
                 DataContractJsonSerializer jsonSer = new DataContractJsonSerializer(typeof(Localisation));
 
-                // FileMode.Open with the default access opens the file for reading and writing, so
-                // a read-only file or one locked by another process makes loading throw.
-                using (FileStream fs = new FileStream(file, FileMode.Open))
+                // Read access only, so a read-only file or one another process reads loads too.
+                using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
                     // A freshly opened FileStream already starts at zero, and LoadStream rewinds
                     // again, so this assignment is redundant but harmless.

@@ -597,7 +597,14 @@ namespace TalriVan
 		private void langueComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			_loc.Langue = langueComboBox.SelectedItem as string;
-			Localisation.Save(_loc, configFile);
+			try
+			{
+				Localisation.Save(_loc, configFile);
+			}
+			catch (Exception ex)
+			{
+				log(ex.Message);
+			}
 			updateLocalisation();
 		} // langueComboBox_SelectedIndexChanged
 

@@ -32,6 +32,12 @@ namespace TalriVan.Tests
 				Assert.Equal("Sortir", ui.Get<Button>("quitButton").Text);
 				Assert.Equal(Localisation.GetStringSha256Hash("<DEFAULT_ADMIN_PASSWORD>"), Localisation.Load(file).InfoId);
 			}
+			// A start while another reader holds the settings file open still reads it.
+			using (File.OpenRead(file))
+			using (Ui ui = new Ui(dataHome))
+			{
+				Assert.Equal("Sortir", ui.Get<Button>("quitButton").Text);
+			}
 		}
 
 		[Fact]
