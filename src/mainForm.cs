@@ -447,15 +447,15 @@ namespace TalriVan
 		}
 
 		/// <summary>
-		/// Both mode buttons start enabled. A reply not starting with "Talrivan" leaves the box
+		/// Both mode buttons start disabled. A reply not starting with "Talrivan" leaves the box
 		/// empty without logging. Otherwise exactly 5 fields are expected: manufacturer, firmware
 		/// number, firmware date, serial number and mode.
 		/// </summary>
 		private void updateIdentification()
 		{
 			//... device info avec Emetteur/récepteur
-			recepteurButton.Enabled = true;
-			emetteurButton.Enabled = true;
+			recepteurButton.Enabled = false;
+			emetteurButton.Enabled = false;
 
 			aboutTextBox.Clear();
 
