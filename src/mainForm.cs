@@ -858,6 +858,7 @@ namespace TalriVan
 			update.SetRessources(firmwareOpenFileDialog.FileName, R(_loc.UpdateTitre), R(_loc.Annuler), R(_loc.StepPreparation), R(_loc.StepCompleted), R(_loc.StepAborted), R(_loc.StepRecuperationInformation), R(_loc.StepPortDetecte), R(_loc.StepWaitingBootLoader), R(_loc.StepWaitingReady), R(_loc.StepDoneOk), R(_loc.StepDoneKo), R(_loc.Quitter));
 
 			DialogResult result = update.ShowDialog();
+			update.Dispose();
 			if (result != DialogResult.OK) return;
 			log(R(_loc.UpdateDone) + " " + firmwareOpenFileDialog.FileName);
 		} // updateButton_Click
