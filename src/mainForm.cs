@@ -314,9 +314,7 @@ namespace TalriVan
 
 			if (logTextBox.InvokeRequired)
 			{
-				logCallback d = new logCallback(log);
-				object[] o = { v };
-				Invoke(d, o);
+				Invoke(new logCallback(log), v);
 			}
 			else
 			{
@@ -718,8 +716,8 @@ namespace TalriVan
 			{
 				// A mode change is followed by clearing all pairings. Replies are not checked, and
 				// if the first command throws, the second is not sent.
-				string reply = Transaction("MOD 1");
-				string la = Transaction("!APPAIRAGE.XDEL");
+				Transaction("MOD 1");
+				Transaction("!APPAIRAGE.XDEL");
 			}
 			catch (Exception ex)
 			{
@@ -737,8 +735,8 @@ namespace TalriVan
 			// MOD 2 changer en mode réception
 			try
 			{
-				string reply = Transaction("MOD 2");
-				string la = Transaction("!APPAIRAGE.XDEL");
+				Transaction("MOD 2");
+				Transaction("!APPAIRAGE.XDEL");
 			}
 			catch (Exception ex)
 			{
@@ -776,7 +774,7 @@ namespace TalriVan
 						// Only delete if valid device
 						if (int.TryParse(items[0], out row))
 						{
-							string reply = Transaction("!APPAIRAGE.DEL " + row.ToString());
+							Transaction("!APPAIRAGE.DEL " + row.ToString());
 							// Waits half a second before the list is read back.
 							System.Threading.Thread.Sleep(500);
 						}
@@ -932,7 +930,7 @@ namespace TalriVan
 					// a non-integer reply aborts before the list changes. The list is replaced
 					// only when all 10 replies arrive.
 					string reply = Transaction("RSSI.GTAB? " + (9 - i).ToString());
-					int val = int.Parse(reply);
+					int.Parse(reply);
 					values.Add(reply);
 				}
 				rssiListBox.Items.Clear();
@@ -974,7 +972,7 @@ namespace TalriVan
 					// Sends "RSSI.STAB 9,<row 0>" down to "RSSI.STAB 0,<row 9>". This needs
 					// exactly 10 rows. Replies are not checked, and a failure stops the loop after
 					// the earlier columns were already sent.
-					string reply = Transaction("RSSI.STAB " + (9 - i).ToString() + "," + val);
+					Transaction("RSSI.STAB " + (9 - i).ToString() + "," + val);
 				}
 			}
 			catch (Exception ex)
