@@ -497,16 +497,9 @@ namespace TalriVan
             Localisation results = null;
             if (File.Exists(file))
             {
-                // This serializer is never used; LoadStream builds its own, so removing this line
-                // changes nothing.
-                DataContractJsonSerializer jsonSer = new DataContractJsonSerializer(typeof(Localisation));
-
                 // Read access only, so a read-only file or one another process reads loads too.
                 using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
                 {
-                    // A freshly opened FileStream already starts at zero, and LoadStream rewinds
-                    // again, so this assignment is redundant but harmless.
-                    fs.Position = 0;
                     results = LoadStream(fs);
                 }
             }
@@ -522,7 +515,6 @@ namespace TalriVan
         /// <returns>The string catalog</returns>
         public static Localisation LoadString(string content)
         {
-            Localisation results = null;
             // The stream is filled by Write, which leaves its position at the end; LoadStream must
             // rewind it, otherwise ReadObject would see no data.
             MemoryStream fs = new MemoryStream();
@@ -530,9 +522,7 @@ namespace TalriVan
             // accepts; a null content makes GetBytes throw ArgumentNullException.
             byte[] array = Encoding.UTF8.GetBytes(content);
             fs.Write(array, 0, array.Length);
-            results = LoadStream(fs);
-
-            return results;
+            return LoadStream(fs);
         }
 
         /// <summary>
