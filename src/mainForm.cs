@@ -169,7 +169,7 @@ namespace TalriVan
 			updatePortList();
 
 			updateComStatus();
-		} // mainForm_l
+		} // mainForm_Load
 
 		private void updateLocalisation()
 		{
@@ -431,10 +431,10 @@ namespace TalriVan
 
 				foreach (string item in items)
 				{
-					string[] urm = item.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
-					if (urm.Length == 2)
+					string[] parts = item.Split(new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+					if (parts.Length == 2)
 					{
-						appairageListBox.Items.Add(urm[0] + ": " + snFormat(urm[1]));
+						appairageListBox.Items.Add(parts[0] + ": " + snFormat(parts[1]));
 					}
 				}
 			}
@@ -525,7 +525,7 @@ namespace TalriVan
 		private void ComPort_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
 		{
 			log("Erreur de " + e.EventType.ToString());
-		} // ComPost_ErrorReceived
+		} // ComPort_ErrorReceived
 
 		private void portComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
@@ -791,7 +791,7 @@ namespace TalriVan
 		private void refreshListButton_Click(object sender, EventArgs e)
 		{
 			updatePortList();
-		} // updateListButton_Click
+		} // refreshListButton_Click
 
 		bool bKeyControl = false;
 		bool bShiftControl = false;
