@@ -6,7 +6,7 @@ using Xunit;
 namespace TalriVan.Tests
 {
 	/// <summary>
-	/// The serial jobs, each through mainForm against the module stand-in, which starts in mode 1
+	/// Each serial feature, through mainForm against the module stand-in, which starts in mode 1
 	/// with serial number 1234, pairings 0:101, 1:102 and 2:103, and 10 RSSI values of 32.
 	/// </summary>
 	public class ModuleTests
